@@ -1,10 +1,11 @@
 /*
  * Names the card-side weekly schedule, whose intervals carry AccessLevel values of Allow or Deny.
  * It assigns block 3 and the AccessScheduleCard.opm name, and takes its list handling from
- * TimeSchedule. No constructor is declared, so only the parameterless base constructor runs, and
- * the day records are set through Schedules after construction.
+ * TimeSchedule. Its constructors are those of TimeSchedule: one that leaves Schedules to be set
+ * after construction, and one that takes the day records and stores them sorted by day type.
  */
 using System;
+using System.Collections.Generic;
 using Solrovia.CardAccess.Contracts;
 using Solrovia.CardAccess.Enums;
 using Solrovia.Serialization.Formatters.Asn1;
@@ -21,6 +22,19 @@ namespace Solrovia.CardAccess
     {
         public const string Identifier = "AccessScheduleCard.opm";
         public const AccessBlockType BlockType =  AccessBlockType.TimeScheduleCards;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TimeScheduleAccess"/> class.
+        /// </summary>
+        public TimeScheduleAccess()
+        { }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TimeScheduleAccess"/> class.
+        /// </summary>
+        /// <param name="records">The records.</param>
+        public TimeScheduleAccess(ICollection<TimeScheduleRecord<AccessLevel>> records)
+            : base(records)
+        { }
 
         /// <summary>
         /// Returns the identifier of the block. <see cref="IDataBlock.GetIdentifier"/> method

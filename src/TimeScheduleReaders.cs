@@ -1,10 +1,11 @@
 /*
  * Names the reader-side weekly schedule, whose intervals carry ReaderAccessLevel flags such as
  * CardOnly or Unlocked. It assigns block 4 and the AccessScheduleReader.opm name. As with the card
- * schedule, no constructor is declared, so the sorting constructor of TimeSchedule is not
- * reachable and Schedules is filled directly.
+ * schedule, it either leaves Schedules to be filled directly, or passes the day records to the
+ * sorting constructor of TimeSchedule.
  */
 using System;
+using System.Collections.Generic;
 using Solrovia.CardAccess.Contracts;
 using Solrovia.CardAccess.Enums;
 using Solrovia.Serialization.Formatters.Asn1;
@@ -21,6 +22,19 @@ namespace Solrovia.CardAccess
     {
         public const string Identifier = "AccessScheduleReader.opm";
         public const AccessBlockType BlockType = AccessBlockType.TimeScheduleReaders;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TimeScheduleReaders"/> class.
+        /// </summary>
+        public TimeScheduleReaders()
+        { }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TimeScheduleReaders"/> class.
+        /// </summary>
+        /// <param name="records">The records.</param>
+        public TimeScheduleReaders(ICollection<TimeScheduleRecord<ReaderAccessLevel>> records)
+            : base(records)
+        { }
 
         /// <summary>
         /// Returns the identifier of the block. <see cref="IDataBlock.GetIdentifier"/> method
