@@ -114,8 +114,8 @@ namespace Solrovia.CardAccess
             // A date is written only when it holds a value other than DateTime.MinValue, so an
             // unset bound and a bound left at MinValue both drop out of the text. The format gives
             // a two-digit year, month and day, followed by hours and minutes.
-            if (ValidFrom != null && ValidFrom != DateTime.MinValue) @string.Append(String.Format(",ValidFrom={0:yy-MM-dd hh:mm}", ValidFrom));
-            if (ValidTo != null && ValidTo != DateTime.MinValue) @string.Append(String.Format(",ValidTo={0:yy-MM-dd hh:mm}", ValidTo));
+            if (ValidFrom != null && ValidFrom != DateTime.MinValue) @string.Append(String.Format(",ValidFrom={0:yy-MM-dd HH:mm}", ValidFrom));
+            if (ValidTo != null && ValidTo != DateTime.MinValue) @string.Append(String.Format(",ValidTo={0:yy-MM-dd HH:mm}", ValidTo));
             return @string.ToString();
         }
     }

@@ -46,8 +46,8 @@ namespace Solrovia.CardAccess
             // same group with only an end time reads 5,EndDateTime= followed by the formatted
             // time.
             @string.Append(this.AccessGroupId);
-            if (this.StartDateTime != null && this.StartDateTime != DateTime.MinValue) @string.Append(String.Format(",StartDateTime={0:yy-MM-dd hh:mm}", this.StartDateTime));
-            if (this.EndDateTime != null && this.EndDateTime != DateTime.MinValue) @string.Append(String.Format(",EndDateTime={0:yy-MM-dd hh:mm}", this.EndDateTime));
+            if (this.StartDateTime != null && this.StartDateTime != DateTime.MinValue) @string.Append(String.Format(",StartDateTime={0:yy-MM-dd HH:mm}", this.StartDateTime));
+            if (this.EndDateTime != null && this.EndDateTime != DateTime.MinValue) @string.Append(String.Format(",EndDateTime={0:yy-MM-dd HH:mm}", this.EndDateTime));
             return @string.ToString();
         }
     }

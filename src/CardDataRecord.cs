@@ -133,23 +133,23 @@ namespace Solrovia.CardAccess
                 @string.Append(this.FirstName);
             @string.Append("," + this.LastName);
             if (!String.IsNullOrEmpty(this.Pin))
-                @string.Append(",Pin=" + this.Pin);
+                @string.Append(",Pin=****");
             // Options is a [Flags] enum, so combined bits print as names joined by commas. For
             // example, EscortCapable | Supervisor gives Options=EscortCapable, Supervisor, and
             // that inner comma is not a field separator.
             @string.Append(String.Format(",Options={0}", this.Options));
             // ValidFrom and ValidTo are not nullable here, so DateTime.MinValue is the only marker
             // for an unset bound, and it leaves the field out of the text.
-            if (ValidFrom != DateTime.MinValue) @string.Append(String.Format(",ValidFrom={0:yy-MM-dd hh:mm}", this.ValidFrom));
-            if (ValidTo != DateTime.MinValue) @string.Append(String.Format(",ValidTo={0:yy-MM-dd hh:mm}", this.ValidTo));
+            if (ValidFrom != DateTime.MinValue) @string.Append(String.Format(",ValidFrom={0:yy-MM-dd HH:mm}", this.ValidFrom));
+            if (ValidTo != DateTime.MinValue) @string.Append(String.Format(",ValidTo={0:yy-MM-dd HH:mm}", this.ValidTo));
             @string.Append(String.Format(",CardStatus={0}", this.CardStatus));
             // BitConverter.ToString renders the card number as hyphen-separated hex pairs, written
             // with no field name. For example, bytes 0x12 and 0xAB give 12-AB.
-            @string.Append("," + BitConverter.ToString(this.CardNumber));
+            @string.Append("," + BitConverter.ToString(this.CardNumber ?? new byte[0]));
             // String.Join calls ToString on each CardAccess, so groups 3 and 5 with no windows
             // print as AccessGroups=3,5. The list's commas are the same character as the record's
             // own field separators.
-            @string.Append(",AccessGroups=" + String.Join(",", this.AccessGroups));
+            @string.Append(",AccessGroups=" + String.Join(",", this.AccessGroups ?? new List<CardAccess>()));
             return @string.ToString();
         }
     }

@@ -54,7 +54,7 @@ namespace Solrovia.CardAccess
         public override string ToString()
         {
             // For example, card bytes 0x00, 0x1F and 0xA0 print as 00-1F-A0.
-            return BitConverter.ToString(this.CardNumber) ?? "";
+            return this.CardNumber != null ? BitConverter.ToString(this.CardNumber) : "";
         }
     }
 }

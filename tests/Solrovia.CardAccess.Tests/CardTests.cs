@@ -35,7 +35,7 @@ namespace Solrovia.CardAccess.Tests
                 AccessGroups = new List<CardAccess> { new CardAccess { AccessGroupId = 3 }, new CardAccess { AccessGroupId = 5, EndDateTime = new DateTime(2026, 6, 30, 6, 0, 0) } },
             };
 
-            Assert.Equal("Ada,Lee,Pin=1234,Options=EscortCapable, Supervisor,ValidFrom=26-01-02 09:00,ValidTo=27-01-02 10:30,CardStatus=Lost,12-AB,AccessGroups=3,5,EndDateTime=26-06-30 06:00", card.ToString());
+            Assert.Equal("Ada,Lee,Pin=****,Options=EscortCapable, Supervisor,ValidFrom=26-01-02 09:00,ValidTo=27-01-02 10:30,CardStatus=Lost,12-AB,AccessGroups=3,5,EndDateTime=26-06-30 06:00", card.ToString());
         }
 
         [Fact]
