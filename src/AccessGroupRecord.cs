@@ -1,9 +1,9 @@
 /*
  * Holds one access group's settings as an ASN.1 set that a node stores in block 1 under the
  * AccessGroup.opm name. The two constants and the two IDataBlock methods report the same pair of
- * values. GetBlockNumber returns a literal, so it must stay equal to the numeric value of
- * BlockType, which is 1 for AccessBlockType.AccessGroup. ToString joins the fields into one
- * comma-separated line, and each optional validity date appears only when it is set.
+ * values. GetBlockNumber returns the numeric value of BlockType, which is 1 for
+ * AccessBlockType.AccessGroup. ToString joins the fields into one comma-separated line, and each
+ * optional validity date appears only when it is set.
  */
 using System;
 using System.Text;
@@ -89,9 +89,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Literal copy of (int)BlockType. A change to either one must be made in the other as
-            // well.
-            return 1;
+            return (int)BlockType;
         }
 
         /// <summary>

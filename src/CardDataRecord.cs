@@ -114,9 +114,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.Card. It is kept as a literal, so the two must change
-            // together.
-            return 12;
+            return (int)BlockType;
         }
 
         /// <summary>

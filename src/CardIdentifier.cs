@@ -43,8 +43,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.CardIdentifier, one above the card record's block 12.
-            return 13;
+            return (int)BlockType;
         }
 
         /// <summary>

@@ -56,8 +56,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Same number as CardDataRecord.GetBlockNumber, matching (int)AccessBlockType.Card.
-            return 12;
+            return (int)BlockType;
         }
     }
 }

@@ -199,9 +199,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.DoorConfiguration. The literal and the enum value must
-            // be kept in step.
-            return 6;
+            return (int)BlockType;
         }
     }
 }

@@ -68,9 +68,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.ElevatorFloorConfiguration, one above the elevator's
-            // block 8. The literal and the enum must change together.
-            return 9;
+            return (int)BlockType;
         }
     }
 }

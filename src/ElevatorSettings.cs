@@ -1,8 +1,8 @@
 /*
  * Describes one elevator: an Id that ElevatorFloorSettings records refer to, plus a reader, a
  * schedule and a name. It is sent as an ASN.1 set in block 8 under AccessElevator.opm. The
- * identifier constant and GetIdentifier give the same text, and the block number literal matches
- * the numeric value of BlockType.
+ * identifier constant and GetIdentifier give the same text, and the block number is the numeric
+ * value of BlockType.
  */
 using System;
 using Solrovia.CardAccess.Contracts;
@@ -63,9 +63,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.ElevatorConfiguration. Keep the literal and the enum
-            // value in step.
-            return 8;
+            return (int)BlockType;
         }
     }
 }

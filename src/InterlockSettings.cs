@@ -65,8 +65,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.InterlockConfiguration. Keep the two in step.
-            return 10;
+            return (int)BlockType;
         }
     }
 }

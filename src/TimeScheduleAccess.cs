@@ -52,9 +52,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.TimeScheduleCards. Keep the literal and the enum value
-            // in step.
-            return 3;
+            return (int)BlockType;
         }
     }
 }

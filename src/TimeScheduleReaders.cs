@@ -52,9 +52,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.TimeScheduleReaders, next after the card schedule's
-            // block 3.
-            return 4;
+            return (int)BlockType;
         }
     }
 }

@@ -91,8 +91,7 @@ namespace Solrovia.CardAccess
         /// </summary>
         public int GetBlockNumber()
         {
-            // Equals (int)AccessBlockType.Calendar. Keep the literal and the enum value in step.
-            return 5;
+            return (int)BlockType;
         }
     }
 }
