@@ -102,19 +102,19 @@ namespace Solrovia.CardAccess
             // Fields are written in a fixed order, with a comma before each one except the first.
             // For example, group 7, Door, node 2, schedules 3 and 4, options 0 and no dates gives
             // AccessGroupId=7,AccessType=Door,NodeId=2,ScheduleIn=3,ScheduleOut=4,Options=0.
-            var @string = new StringBuilder();
-            @string.Append(String.Format("AccessGroupId={0}", AccessGroupId));
-            @string.Append(String.Format(",AccessType={0}", AccessType));
-            @string.Append(String.Format(",NodeId={0}", NodeId));
-            @string.Append(String.Format(",ScheduleIn={0}", ScheduleIn));
-            @string.Append(String.Format(",ScheduleOut={0}", ScheduleOut));
-            @string.Append(String.Format(",Options={0}", Options));
+            var builder = new StringBuilder();
+            builder.Append(String.Format("AccessGroupId={0}", AccessGroupId));
+            builder.Append(String.Format(",AccessType={0}", AccessType));
+            builder.Append(String.Format(",NodeId={0}", NodeId));
+            builder.Append(String.Format(",ScheduleIn={0}", ScheduleIn));
+            builder.Append(String.Format(",ScheduleOut={0}", ScheduleOut));
+            builder.Append(String.Format(",Options={0}", Options));
             // A date is written only when it holds a value other than DateTime.MinValue, so an
             // unset bound and a bound left at MinValue both drop out of the text. The format gives
             // a two-digit year, month and day, followed by hours and minutes.
-            if (ValidFrom != null && ValidFrom != DateTime.MinValue) @string.Append(String.Format(",ValidFrom={0:yy-MM-dd HH:mm}", ValidFrom));
-            if (ValidTo != null && ValidTo != DateTime.MinValue) @string.Append(String.Format(",ValidTo={0:yy-MM-dd HH:mm}", ValidTo));
-            return @string.ToString();
+            if (ValidFrom != null && ValidFrom != DateTime.MinValue) builder.Append(String.Format(",ValidFrom={0:yy-MM-dd HH:mm}", ValidFrom));
+            if (ValidTo != null && ValidTo != DateTime.MinValue) builder.Append(String.Format(",ValidTo={0:yy-MM-dd HH:mm}", ValidTo));
+            return builder.ToString();
         }
     }
 }

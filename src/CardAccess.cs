@@ -40,15 +40,15 @@ namespace Solrovia.CardAccess
         /// <returns>A <see cref="string"/> that represents this instance.</returns>
         public override string ToString()
         {
-            StringBuilder @string = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             // The group id is written bare, with no name prefix, and each date is added only when
             // it is set and not DateTime.MinValue. So group 5 with no window reads just 5, and the
             // same group with only an end time reads 5,EndDateTime= followed by the formatted
             // time.
-            @string.Append(this.AccessGroupId);
-            if (this.StartDateTime != null && this.StartDateTime != DateTime.MinValue) @string.Append(String.Format(",StartDateTime={0:yy-MM-dd HH:mm}", this.StartDateTime));
-            if (this.EndDateTime != null && this.EndDateTime != DateTime.MinValue) @string.Append(String.Format(",EndDateTime={0:yy-MM-dd HH:mm}", this.EndDateTime));
-            return @string.ToString();
+            builder.Append(this.AccessGroupId);
+            if (this.StartDateTime != null && this.StartDateTime != DateTime.MinValue) builder.Append(String.Format(",StartDateTime={0:yy-MM-dd HH:mm}", this.StartDateTime));
+            if (this.EndDateTime != null && this.EndDateTime != DateTime.MinValue) builder.Append(String.Format(",EndDateTime={0:yy-MM-dd HH:mm}", this.EndDateTime));
+            return builder.ToString();
         }
     }
 }

@@ -123,32 +123,32 @@ namespace Solrovia.CardAccess
         /// <returns>A <see cref="string"/> that represents this instance.</returns>
         public override string ToString()
         {
-            var @string = new StringBuilder();
+            var builder = new StringBuilder();
             // The first name is skipped when empty, but the comma before the last name is always
             // written. A holder with only a last name therefore gives text that starts with a
             // comma.
             if (!String.IsNullOrEmpty(this.FirstName))
-                @string.Append(this.FirstName);
-            @string.Append("," + this.LastName);
+                builder.Append(this.FirstName);
+            builder.Append("," + this.LastName);
             if (!String.IsNullOrEmpty(this.Pin))
-                @string.Append(",Pin=****");
+                builder.Append(",Pin=****");
             // Options is a [Flags] enum, so combined bits print as names joined by commas. For
             // example, EscortCapable | Supervisor gives Options=EscortCapable, Supervisor, and
             // that inner comma is not a field separator.
-            @string.Append(String.Format(",Options={0}", this.Options));
+            builder.Append(String.Format(",Options={0}", this.Options));
             // ValidFrom and ValidTo are not nullable here, so DateTime.MinValue is the only marker
             // for an unset bound, and it leaves the field out of the text.
-            if (ValidFrom != DateTime.MinValue) @string.Append(String.Format(",ValidFrom={0:yy-MM-dd HH:mm}", this.ValidFrom));
-            if (ValidTo != DateTime.MinValue) @string.Append(String.Format(",ValidTo={0:yy-MM-dd HH:mm}", this.ValidTo));
-            @string.Append(String.Format(",CardStatus={0}", this.CardStatus));
+            if (ValidFrom != DateTime.MinValue) builder.Append(String.Format(",ValidFrom={0:yy-MM-dd HH:mm}", this.ValidFrom));
+            if (ValidTo != DateTime.MinValue) builder.Append(String.Format(",ValidTo={0:yy-MM-dd HH:mm}", this.ValidTo));
+            builder.Append(String.Format(",CardStatus={0}", this.CardStatus));
             // BitConverter.ToString renders the card number as hyphen-separated hex pairs, written
             // with no field name. For example, bytes 0x12 and 0xAB give 12-AB.
-            @string.Append("," + BitConverter.ToString(this.CardNumber ?? new byte[0]));
+            builder.Append("," + BitConverter.ToString(this.CardNumber ?? new byte[0]));
             // String.Join calls ToString on each CardAccess, so groups 3 and 5 with no windows
             // print as AccessGroups=3,5. The list's commas are the same character as the record's
             // own field separators.
-            @string.Append(",AccessGroups=" + String.Join(",", this.AccessGroups ?? new List<CardAccess>()));
-            return @string.ToString();
+            builder.Append(",AccessGroups=" + String.Join(",", this.AccessGroups ?? new List<CardAccess>()));
+            return builder.ToString();
         }
     }
 }

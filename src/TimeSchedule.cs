@@ -43,16 +43,16 @@ namespace Solrovia.CardAccess
                 // A SortedDictionary keyed on DayType both finds repeats and orders the result.
                 // For example, records passed with day types 3, 1 and 7 end up in Schedules as 1,
                 // 3, 7.
-                SortedDictionary<int, TimeScheduleRecord<T>> d = new SortedDictionary<int, TimeScheduleRecord<T>>();
+                SortedDictionary<int, TimeScheduleRecord<T>> dictionary = new SortedDictionary<int, TimeScheduleRecord<T>>();
                 foreach (TimeScheduleRecord<T> record in records)
                 {
                     // A second record with the same day type throws ArgumentException before
                     // Schedules is assigned, so a failed construction leaves no partial list.
-                    if (d.ContainsKey(record.DayType))
+                    if (dictionary.ContainsKey(record.DayType))
                         throw new ArgumentException("Duplicate day type detected.", "records");
-                    d.Add(record.DayType, record);
+                    dictionary.Add(record.DayType, record);
                 }
-                Schedules = new List<TimeScheduleRecord<T>>(d.Values);
+                Schedules = new List<TimeScheduleRecord<T>>(dictionary.Values);
             }
         }
 
