@@ -42,16 +42,6 @@ namespace Solrovia.CardAccess.Tests
         }
 
         [Fact]
-        public void ElevatorAndFloorAreSeparateBlocks()
-        {
-            var elevator = new ElevatorSettings { Id = 1, Reader = 3, Schedule = 1, Name = "Lift A" };
-            var floor = new ElevatorFloorSettings { Id = 4, ElevatorId = elevator.Id, Reader = 4, Schedule = 2, Name = "Floor 4" };
-
-            Assert.Equal(("AccessElevator.opm", 8), (elevator.GetIdentifier(), elevator.GetBlockNumber()));
-            Assert.Equal(("AccessElevatorFloor.opm", 9), (floor.GetIdentifier(), floor.GetBlockNumber()));
-        }
-
-        [Fact]
         public void InterlockDoorIdsViewIsReadOnlyAndNullWithoutList()
         {
             var interlock = new InterlockSettings { Id = 1, DoorIds = new List<int> { 1, 2 } };
@@ -76,27 +66,27 @@ namespace Solrovia.CardAccess.Tests
         }
 
         [Fact]
-        public void EveryBlockReportsItsIdentifierAndBlockType()
+        public void EveryBlockReportsItsIdentifierAndBlockNumber()
         {
-            var blocks = new (IDataBlock Block, string Identifier, string Named, AccessBlockType Type)[]
+            var blocks = new (IDataBlock Block, string Identifier, string Named, int Number)[]
             {
-                (new AccessGroupRecord(), AccessGroupRecord.Identifier, BlockIdentifier.AccessGroup, AccessGroupRecord.BlockType),
-                (new CardDataRecord(), CardDataRecord.Identifier, BlockIdentifier.Card, CardDataRecord.BlockType),
-                (new DeleteCardDataRecord(), DeleteCardDataRecord.Identifier, BlockIdentifier.Card, DeleteCardDataRecord.BlockType),
-                (new CardIdentifier(), CardIdentifier.Identifier, BlockIdentifier.CardIdentifier, CardIdentifier.BlockType),
-                (new DoorSettings(), DoorSettings.Identifier, BlockIdentifier.DoorConfiguration, DoorSettings.BlockType),
-                (new ElevatorSettings(), ElevatorSettings.Identifier, BlockIdentifier.ElevatorConfiguration, ElevatorSettings.BlockType),
-                (new ElevatorFloorSettings(), ElevatorFloorSettings.Identifier, BlockIdentifier.ElevatorFloorConfiguration, ElevatorFloorSettings.BlockType),
-                (new InterlockSettings(), InterlockSettings.Identifier, BlockIdentifier.InterlockConfiguration, InterlockSettings.BlockType),
-                (new TimeScheduleAccess(), TimeScheduleAccess.Identifier, BlockIdentifier.TimeScheduleCards, TimeScheduleAccess.BlockType),
-                (new TimeScheduleReaders(), TimeScheduleReaders.Identifier, BlockIdentifier.TimeScheduleReaders, TimeScheduleReaders.BlockType),
-                (new YearlyCalendar(), YearlyCalendar.Identifier, BlockIdentifier.Calendar, YearlyCalendar.BlockType),
+                (new AccessGroupRecord(), AccessGroupRecord.Identifier, BlockIdentifier.AccessGroup, 1),
+                (new CardDataRecord(), CardDataRecord.Identifier, BlockIdentifier.Card, 12),
+                (new DeleteCardDataRecord(), DeleteCardDataRecord.Identifier, BlockIdentifier.Card, 12),
+                (new CardIdentifier(), CardIdentifier.Identifier, BlockIdentifier.CardIdentifier, 13),
+                (new DoorSettings(), DoorSettings.Identifier, BlockIdentifier.DoorConfiguration, 6),
+                (new ElevatorSettings(), ElevatorSettings.Identifier, BlockIdentifier.ElevatorConfiguration, 8),
+                (new ElevatorFloorSettings(), ElevatorFloorSettings.Identifier, BlockIdentifier.ElevatorFloorConfiguration, 9),
+                (new InterlockSettings(), InterlockSettings.Identifier, BlockIdentifier.InterlockConfiguration, 10),
+                (new TimeScheduleAccess(), TimeScheduleAccess.Identifier, BlockIdentifier.TimeScheduleCards, 3),
+                (new TimeScheduleReaders(), TimeScheduleReaders.Identifier, BlockIdentifier.TimeScheduleReaders, 4),
+                (new YearlyCalendar(), YearlyCalendar.Identifier, BlockIdentifier.Calendar, 5),
             };
-            foreach (var (block, identifier, named, type) in blocks)
+            foreach (var (block, identifier, named, number) in blocks)
             {
                 Assert.Equal(identifier, block.GetIdentifier());
                 Assert.Equal(named, block.GetIdentifier());
-                Assert.Equal((int)type, block.GetBlockNumber());
+                Assert.Equal(number, block.GetBlockNumber());
             }
         }
     }
